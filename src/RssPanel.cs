@@ -78,7 +78,7 @@ namespace ZenreTra
           textBox1.WordWrap = true;
           textBox1.MouseMove += new MouseEventHandler(Textbox1_MouseMove);
           textBox1.MouseClick += new MouseEventHandler(this.Trigger_Click_In_Main_Form);
-          textBox1.MouseEnter +=new EventHandler(Textbox1_MouseEnter);
+          textBox1.MouseEnter +=new System.EventHandler(Textbox1_MouseEnter);
           
           this.Controls.Add(textBox1);
           textBox1.Visible = false;
@@ -492,7 +492,7 @@ namespace ZenreTra
         
         [Category("Action")]
         [Description("Fires when the Submit button is clicked.")]
-        public event EventHandler SubmitClicked;
+        public event System.EventHandler SubmitClicked;
 
         protected virtual void OnSubmitClicked()
         {
