@@ -115,13 +115,7 @@ int GetPrivateProfileString(const char *app, const char *key, const char *def,
         return 0;
     if (!def)
         def = "";
-    if (data && app && key && find_key(data, app, key, &sec_end, &line, &line_end, &val, &val_end)) {
-        /* A value in matching quotes is given without them. */
-        if (val_end - val >= 2 && (*val == '"' || *val == '\'') && val_end[-1] == *val) {
-            val++;
-            val_end--;
-        }
-    } else {
+    if (!data || !app || !key || !find_key(data, app, key, &sec_end, &line, &line_end, &val, &val_end)) {
         val = def;
         val_end = def + strlen(def);
         trim(&val, &val_end);
