@@ -88,6 +88,14 @@ namespace ZenreTra
             Invalidate();
         }
 
+        // The clock stays square: its width follows its height, as the form's layout expects.
+        protected override void OnResize(EventArgs e)
+        {
+            if (Width != Height)
+                Width = Height;
+            base.OnResize(e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

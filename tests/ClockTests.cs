@@ -38,6 +38,9 @@ namespace ZenreTra.Tests
             clock.Draw1MinuteTicks = false;
             clock.Draw5MinuteTicks = false;
             Assert.DoesNotContain(Color.Red.ToArgb(), Colours(clock));
+
+            clock.Height = 180;
+            Assert.Equal(180, clock.Width);
         }
     }
 }
