@@ -125,6 +125,8 @@ namespace ZenreTra
 
                                     System.Drawing.Bitmap outBmp1 = new System.Drawing.Bitmap(width1, height1);
                                     bitmap2 = TELBELIXUtils.ResizeBitmap(bitmap1, width1, height1);
+                                    outBmp1.Dispose();
+                                    bitmap1.Dispose();
                                 }
                                 catch(Exception ex)
                                 {

@@ -293,8 +293,8 @@ namespace ZenreTra
                     int newXPos = this.ClientSize.Width / 2 - analogClock1.Width / 2;
                     int newYPos = this.ClientSize.Height / 2 - analogClock1.Height / 2;
                     analogClock1.Location = new Point(newXPos, newYPos);
-                    // The clock is made square using the client height, after being centred at
-                    // full client size.
+                    // The clock keeps itself square, its width following its height, so it is
+                    // centred at the client height.
                     analogClock1.Size = new Size(this.ClientSize.Height, this.ClientSize.Height);
                     analogClock1.Visible = true;
                     analogClock1.BringToFront();
@@ -392,7 +392,7 @@ namespace ZenreTra
         public void Reload_RSS()
         {
             int validCount = 0;
-            int pictureIndex = 0;
+            int pictureIndex = -1;
       
             DateTime t1 = DateTime.Now;
             // lRunningLoop is 0 only on the first run, so startup loads at once and later hourly
@@ -409,9 +409,12 @@ namespace ZenreTra
             if (tmSpan.TotalMinutes > 5)
                 Thread.Sleep(180000);
 
-            RSSTitles.Clear();
-            RSSContents.Clear();
-            RSSHasContent.Clear();
+            // The lists are built in locals of the same names and handed to the form on its own
+            // thread below, so the timer never indexes a list while it is being filled.
+            List<string> RSSList = this.RSSList;
+            List<string> RSSTitles = new List<string>();
+            List<string> RSSContents = new List<string>();
+            List<bool> RSSHasContent = new List<bool>();
             for (int n = 0; n < RSSList.Count; n++)
             {
                 string aa = RSSList[n];
@@ -420,8 +423,7 @@ namespace ZenreTra
                     RSSTitles.Add("Picture");
                     RSSContents.Add("None");
                     RSSHasContent.Add(false);
-                    // Remembers the last picture entry seen. Index 0 doubles as "no picture", so a
-                    // picture that is first in the list is never chosen below.
+                    // Remembers the last picture entry seen; -1 means none.
                     pictureIndex = n;
                     continue;
                 }
@@ -444,18 +446,24 @@ namespace ZenreTra
                     RSSHasContent.Add(false);
                 }
             }
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.RSSTitles = RSSTitles;
+                this.RSSContents = RSSContents;
+                this.RSSHasContent = RSSHasContent;
+            });
 
             if (RSSContents.Count > 0)
             {
                 // When no feed loaded, a picture is shown if one exists. Otherwise "ZeroCount"
                 // switches the display to the clock.
-                if (validCount == 0 && pictureIndex > 0)
+                if (validCount == 0 && pictureIndex >= 0)
                 {
                     UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
 
                     this.Invoke(method,new object[] { RSSTitles[pictureIndex], RSSContents[pictureIndex], RSSList[pictureIndex] });
                 }
-                else if (validCount == 0 && pictureIndex == 0)
+                else if (validCount == 0 && pictureIndex == -1)
                 {
                     UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
 
@@ -516,9 +524,9 @@ namespace ZenreTra
                     {
                         this.label1.Visible = false;
                         this.rssPanel1.SetPicturePanel(s3);
-                        // Only a source that begins with "HTTP:" keeps the banner visible next to
-                        // the picture.
-                        if (!s3.ToUpper().StartsWith("HTTP:"))
+                        // Only a source that begins with "HTTP:" or "HTTPS:" keeps the banner visible
+                        // next to the picture.
+                        if (!s3.ToUpper().StartsWith("HTTP:") && !s3.ToUpper().StartsWith("HTTPS:"))
                             AdvertisePanel.Visible = false;
                         else
                             AdvertisePanel.Visible = true;
@@ -526,8 +534,8 @@ namespace ZenreTra
                     else if (s1 == "ZeroCount")
                     {
                         // Saves the current display mode so the next successful feed can restore
-                        // it after the forced clock-only mode.
-                        previousFlag = Program.GetDisplayFlag();
+                        // it after the forced clock-only mode. A second ZeroCount keeps the saved one.
+                        if (Program.GetDisplayFlag() != 0) previousFlag = Program.GetDisplayFlag();
                         Program.SetDisplayFlag(0);      //Just clock flag value=0
                     }
                     else
@@ -537,9 +545,10 @@ namespace ZenreTra
                                            Environment.NewLine +
                                            string.Format("{0:MM/dd/yyyy \nHH:mm}", DateTime.Now);
 
-                        // previousFlag stays 0 until a ZeroCount occurs, so a normal update never
-                        // overrides the display mode.
+                        // previousFlag is set only by a ZeroCount and cleared once restored, so a
+                        // normal update never overrides the display mode.
                         if (previousFlag != 0) Program.SetDisplayFlag(previousFlag);
+                        previousFlag = 0;
                     }
                 }
                 catch(Exception err1)
@@ -625,7 +634,7 @@ namespace ZenreTra
                             if (RSSTitles[intCurrentRSS] == "Picture" &&
                                 this.rssPanel1.SetPicturePanel(RSSList[intCurrentRSS]))
                             {
-                                if (!RSSList[intCurrentRSS].ToUpper().StartsWith("HTTP:"))
+                                if (!RSSList[intCurrentRSS].ToUpper().StartsWith("HTTP:") && !RSSList[intCurrentRSS].ToUpper().StartsWith("HTTPS:"))
                                 {
                                     AdvertisePanel.Visible = false;
                                     finished = true;
@@ -744,6 +753,8 @@ namespace ZenreTra
             string fileName = String.Format("{0:MM-dd-yyyy_HH-mm-ss}", DateTime.Now) + ".jpg";
             // Save the screenshot in the current directory.
             bmpScreenshot.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            gfxScreenshot.Dispose();
+            bmpScreenshot.Dispose();
         }
 
         /// <summary>
@@ -791,6 +802,11 @@ namespace ZenreTra
                 }
             }
 
+            // A box that no bitmap reaches below stays empty instead of keeping an older banner.
+            pictureBox1.Width = 0;
+            pictureBox2.Width = 0;
+            pictureBox3.Width = 0;
+            pictureBox4.Width = 0;
             // Set up Fixed width for display per four gifs...
             try
             {
@@ -838,6 +854,7 @@ namespace ZenreTra
                     {
                         pictureBox4.Image = aBitMap;
                         pictureBox4.Size = aBitMap.Size;
+                        leftWidth = leftWidth - pictureBox4.Width;
                         if (AdvertisePanel.Visible)
                         {
                             intCurrentGif++; count++;

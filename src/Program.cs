@@ -79,8 +79,8 @@ namespace ZenreTra
         [DllImport("kernel32.dll", SetLastError = true)]
         internal static extern bool SetProcessWorkingSetSize(
             IntPtr pProcess,
-            int dwMinimumWorkingSetSize,
-            int dwMaximumWorkingSetSize
+            IntPtr dwMinimumWorkingSetSize,
+            IntPtr dwMaximumWorkingSetSize
             );
 
         [DllImport("kernel32.dll", SetLastError = true)]
@@ -215,9 +215,8 @@ namespace ZenreTra
         }
 
         /// <summary>
-        /// Reads the per-user INI, falling back to the install copy. If neither exists the empty
-        /// buffer is returned, not strDefault. strDefault applies only to a missing key or a thrown
-        /// call.
+        /// Reads the per-user INI, falling back to the install copy. strDefault applies to a missing
+        /// key, to neither file existing and to a thrown call.
         /// </summary>
         public static string ReadINI(string strSection, string strKey, string strDefault)
         {
@@ -239,6 +238,8 @@ namespace ZenreTra
                 {
                     GetPrivateProfileString(strSection, strKey, strDefault, buffer, sizeBuffer, ini_file2);
                 }
+                else
+                    buffer.Append(strDefault);
                 returnVal = buffer.ToString();
             }
             catch
@@ -280,7 +281,7 @@ namespace ZenreTra
             IntPtr Handle = GetCurrentProcess();
             // Passing -1 for both sizes asks Windows to trim the working set; the result is not
             // checked.
-            SetProcessWorkingSetSize(Handle, -1, -1);
+            SetProcessWorkingSetSize(Handle, (IntPtr)(-1), (IntPtr)(-1));
         }
 
         /// <summary>
@@ -322,9 +323,8 @@ namespace ZenreTra
             }
             catch (Exception ex)
             {
-                // Any failure to write the log exits the application instead of being reported.
+                // A failure to write the log is ignored, so the application goes on.
                 string s1 = ex.GetType().ToString();
-                Application.Exit();
             }
         }
     }

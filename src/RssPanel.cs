@@ -200,6 +200,8 @@ namespace ZenreTra
             {
                 if (p1 != null)
                     p1.Dispose();
+                p.Dispose();
+                MyBrush.Dispose();
             }
             base.OnPaint(e);
         }
@@ -357,7 +359,7 @@ namespace ZenreTra
 
             try
             {
-                if (strFile.ToUpper().StartsWith("HTTP:"))
+                if (strFile.ToUpper().StartsWith("HTTP:") || strFile.ToUpper().StartsWith("HTTPS:"))
                 {
                     MyImage = (Bitmap)TELBELIXUtils.GetImageFromURL(strFile);
                     strImageTitle = strFile;
@@ -438,6 +440,7 @@ namespace ZenreTra
 
                 if (Bmap != null)
                 {
+                    if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
                     pictureBox1.Image = Bmap;
                     pictureBox1.Size = pictureBox1.Image.Size;
                     pictureBox1.Location = new System.Drawing.Point((this.Width - pictureBox1.Width) / 2, (this.Height - pictureBox1.Height) / 2);
@@ -543,6 +546,7 @@ namespace ZenreTra
                     }
                 }
             }
+            g.Dispose();
             return order;
         }
 
@@ -724,8 +728,10 @@ namespace ZenreTra
         {
             if (Program.BGScreenSize != null)
             {
+                Image oldImage = SmallImage;
                 SmallImage = TELBELIXUtils.cropImage(Program.BGScreenSize,
                     new Rectangle(xStart, yStart, myWidth, myHeight));
+                if (oldImage != null) oldImage.Dispose();
             }
         }
         

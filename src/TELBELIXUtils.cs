@@ -34,9 +34,11 @@ namespace ZenreTra
 
         public static Image cropImage(Image img, Rectangle cropArea)
         {
-            Bitmap bmpImage = new Bitmap(img);
-            bmpImage = TELBELIXUtils.ResizeBitmap(bmpImage, Program.ScreenWidth, Program.ScreenHeight);
+            Bitmap bmpCopy = new Bitmap(img);
+            Bitmap bmpImage = TELBELIXUtils.ResizeBitmap(bmpCopy, Program.ScreenWidth, Program.ScreenHeight);
+            bmpCopy.Dispose();
             Bitmap bmpCrop = bmpImage.Clone(cropArea, bmpImage.PixelFormat);
+            bmpImage.Dispose();
             return bmpCrop;
         }
 
@@ -48,6 +50,7 @@ namespace ZenreTra
             {
                 System.Drawing.Brush MyBrush = new TextureBrush(src);
                 g.FillRectangle(MyBrush, 0, 0, newWidth, newHeight);
+                MyBrush.Dispose();
             }
             return bmpDest;
         } 
@@ -188,10 +191,10 @@ namespace ZenreTra
                 HttpWebRequest myReq = (HttpWebRequest)WebRequest.Create(url);
                 WebResponse myResp = myReq.GetResponse();
                 Stream stream = myResp.GetResponseStream();
-                using (BinaryReader br = new BinaryReader(stream))
+                using (MemoryStream ms = new MemoryStream())
                 {
-                    b = br.ReadBytes(100000);
-                    br.Close();
+                    stream.CopyTo(ms);
+                    b = ms.ToArray();
                 }
                 myResp.Close();
             }
@@ -231,10 +234,15 @@ namespace ZenreTra
                 HttpWebRequest myReq = (HttpWebRequest)WebRequest.Create(strURL);
                 myReq.Timeout = 5000;
                 myReq.ReadWriteTimeout = 20000;
-                HttpWebResponse myResp = (HttpWebResponse)myReq.GetResponse();
-                Stream stream = myResp.GetResponseStream();
-                image = Image.FromStream(stream);
-                image.Save(imgUrlName);
+                using (HttpWebResponse myResp = (HttpWebResponse)myReq.GetResponse())
+                {
+                    // The image reads from its stream for as long as it lives, so it gets a copy
+                    // in memory that outlasts the response.
+                    MemoryStream stream = new MemoryStream();
+                    myResp.GetResponseStream().CopyTo(stream);
+                    image = Image.FromStream(stream);
+                    image.Save(imgUrlName);
+                }
             }
             catch (Exception)
             { }
@@ -243,9 +251,11 @@ namespace ZenreTra
 
         public static string ProcessMemoryUsage()
         {
-            Process thisPr = Process.GetCurrentProcess();
-            PerformanceCounter PC = new System.Diagnostics.PerformanceCounter(".NET CLR Memory", "# bytes in all heaps", thisPr.ProcessName);
-            return thisPr.ProcessName + ", " + PC.NextValue() + " bytes.";
+            using (Process thisPr = Process.GetCurrentProcess())
+            using (PerformanceCounter PC = new System.Diagnostics.PerformanceCounter(".NET CLR Memory", "# bytes in all heaps", thisPr.ProcessName))
+            {
+                return thisPr.ProcessName + ", " + PC.NextValue() + " bytes.";
+            }
         }
 
         public static string GetRandomFile(string inputfile)

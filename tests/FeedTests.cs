@@ -43,7 +43,7 @@ namespace ZenreTra.Tests
             using (TestWeb web = new TestWeb(new Dictionary<string, byte[]> {
                 { "/", TestWeb.Text("<DIV><IMG src=\"a.png\"></DIV><DIV><IMG src=\"b.gif\"></DIV><DIV><IMG src=\"offer.htm\"></DIV>") },
                 { "/a.png", png.ToArray() },
-                { "/b.gif", png.ToArray() } }))
+                { "/b.gif", TestWeb.Noise(440, 100, System.Drawing.Imaging.ImageFormat.Png) } }))
             {
                 Program.MyWebSite = web.Url;
                 List<Bitmap> bitmaps = new List<Bitmap>();
@@ -53,6 +53,7 @@ namespace ZenreTra.Tests
 
                 Assert.Equal(2, bitmaps.Count);
                 Assert.Equal(new Size(330, 75), bitmaps[0].Size);
+                Assert.Equal(new Size(330, 75), bitmaps[1].Size);
                 Assert.Equal(new[] { web.Url + "offer.htm" }, pages);
             }
         }

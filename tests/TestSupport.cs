@@ -60,6 +60,23 @@ namespace ZenreTra.Tests
             return sb.Append("</channel></rss>").ToString();
         }
 
+        /// <summary>
+        /// A picture of random pixels, which hardly compresses, in the given format.
+        /// </summary>
+        public static byte[] Noise(int width, int height, System.Drawing.Imaging.ImageFormat format)
+        {
+            Random random = new Random(width * height);
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(width, height))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                for (int x = 0; x < width; x++)
+                    for (int y = 0; y < height; y++)
+                        bmp.SetPixel(x, y, System.Drawing.Color.FromArgb(random.Next(0x1000000) | unchecked((int)0xFF000000)));
+                bmp.Save(ms, format);
+                return ms.ToArray();
+            }
+        }
+
         public static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
