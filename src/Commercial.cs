@@ -108,7 +108,6 @@ namespace ZenreTra
                             }
                             
                             MemoryStream memoryStream = new MemoryStream(bytes1);
-                            MemoryStream memoryData = new MemoryStream();
 
                             System.Drawing.Bitmap bitmap1 = new System.Drawing.Bitmap(memoryStream);
 
@@ -123,14 +122,12 @@ namespace ZenreTra
                                     int width1 = adv_panel_Width * bitmap1.Width / 880;
                                     int height1 = adv_panel_Width * bitmap1.Height / 880;
 
-                                    System.Drawing.Bitmap outBmp1 = new System.Drawing.Bitmap(width1, height1);
                                     bitmap2 = TELBELIXUtils.ResizeBitmap(bitmap1, width1, height1);
-                                    outBmp1.Dispose();
                                     bitmap1.Dispose();
                                 }
                                 catch(Exception ex)
                                 {
-                                    Program.WriteLog(ex.Message.ToString()+"; "+ adv_panel_Width);
+                                    Program.WriteLog(ex.Message+"; "+ adv_panel_Width);
                                 }
                             }
                             if (bitmap2 != null)

@@ -127,15 +127,15 @@ namespace ZenreTra
                   res = Screen.PrimaryScreen.Bounds;
                   if (res.Width > 1280)
                   {
-                    Program.RssFont = new Font(Program.RssFont.Name, (float)18);
-                    Program.RssTitleFont = new Font(Program.RssTitleFont.Name, (float)18);
-                    Program.ClockFont = new Font(Program.ClockFont.Name, (float)24);
+                    Program.RssFont = new Font(Program.RssFont.Name, 18);
+                    Program.RssTitleFont = new Font(Program.RssTitleFont.Name, 18);
+                    Program.ClockFont = new Font(Program.ClockFont.Name, 24);
                   }
                   else
                   {
-                    Program.RssFont = new Font(Program.RssFont.Name, (float)16);
-                    Program.RssTitleFont = new Font(Program.RssTitleFont.Name, (float)16);
-                    Program.ClockFont = new Font(Program.ClockFont.Name, (float)20);
+                    Program.RssFont = new Font(Program.RssFont.Name, 16);
+                    Program.RssTitleFont = new Font(Program.RssTitleFont.Name, 16);
+                    Program.ClockFont = new Font(Program.ClockFont.Name, 20);
                     adPanelBuffer_horiz = 100;
                   }
                 }
@@ -430,9 +430,9 @@ namespace ZenreTra
                 
                 this.rssPanel1.RunRss(RSSList[n]);
                 string ss = this.rssPanel1.GetRSSTitle();
-                if (ss != null && ss.ToString() != "Error Message")
+                if (ss != null && ss != "Error Message")
                 {
-                    RSSTitles.Add(ss.ToString());
+                    RSSTitles.Add(ss);
                     RSSContents.Add(this.rssPanel1.GetRSSContents());
                     RSSHasContent.Add(this.rssPanel1.GetRSSHasContents());
                     validCount++;
@@ -441,7 +441,7 @@ namespace ZenreTra
                 {
                     // A failed feed still gets an entry here so that the list indices stay aligned
                     // with RSSList.
-                    RSSTitles.Add(RSSList[n].ToString() + TELBELIXUtils.Get_Lang_String("Main_site_na") );
+                    RSSTitles.Add(RSSList[n] + TELBELIXUtils.Get_Lang_String("Main_site_na") );
                     RSSContents.Add(this.rssPanel1.GetRSSContents() == null ? "" : this.rssPanel1.GetRSSContents());
                     RSSHasContent.Add(false);
                 }
@@ -459,28 +459,20 @@ namespace ZenreTra
                 // switches the display to the clock.
                 if (validCount == 0 && pictureIndex >= 0)
                 {
-                    UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
-
-                    this.Invoke(method,new object[] { RSSTitles[pictureIndex], RSSContents[pictureIndex], RSSList[pictureIndex] });
+                    this.Invoke(new UpdateUIDelegate(UpdateUI), new object[] { RSSTitles[pictureIndex], RSSContents[pictureIndex], RSSList[pictureIndex] });
                 }
                 else if (validCount == 0 && pictureIndex == -1)
                 {
-                    UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
-
-                    this.Invoke(method, new object[] { "ZeroCount", "", "" });
+                    this.Invoke(new UpdateUIDelegate(UpdateUI), new object[] { "ZeroCount", "", "" });
                 }
                 else
                 {
-                    UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
-
-                    this.Invoke(method, new object[] { RSSTitles[0], RSSContents[0], RSSList[0] });
+                    this.Invoke(new UpdateUIDelegate(UpdateUI), new object[] { RSSTitles[0], RSSContents[0], RSSList[0] });
                 }
             }
             else
             {
-                UpdateUIDelegate method = new UpdateUIDelegate(UpdateUI);
-
-                this.Invoke(method, new object[] { "ZeroCount", "", "" });
+                this.Invoke(new UpdateUIDelegate(UpdateUI), new object[] { "ZeroCount", "", "" });
             }
             lRunningLoop++;
 
@@ -811,7 +803,7 @@ namespace ZenreTra
             try
             {
                 {
-                    pictureBox1.Image = (Bitmap)Program.bitMapList[intCurrentGif];
+                    pictureBox1.Image = Program.bitMapList[intCurrentGif];
                     pictureBox1.Size = pictureBox1.Image.Size;
                     pictureBox1.Location = new Point(0, 0);
                     leftWidth = leftWidth - pictureBox1.Width;
@@ -866,9 +858,8 @@ namespace ZenreTra
                     }
                 }
             }
-            catch (Exception e22)
+            catch
             {
-                e22.GetType().ToString();
             }
             finally
             {

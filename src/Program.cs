@@ -162,7 +162,7 @@ namespace ZenreTra
             catch (System.ComponentModel.Win32Exception ex)
             {
                 string s1 = "A problem has occurred in this application.\r\n"+
-                    ex.Message.ToString() +
+                    ex.Message +
                     "\r\nIt may be related to some processes runnning on this machine." +
                     "For example, Logitec driver is known to cause this problem.";
                 Program.WriteLog(s1);
@@ -301,10 +301,9 @@ namespace ZenreTra
                 else
                 {
                     System.IO.FileInfo f1 = new System.IO.FileInfo(strPathName);
-                    long f1length = f1.Length;
                     // The size check runs before writing, so the file can exceed 150,000 bytes by
                     // one entry before the next call deletes it and starts over.
-                    if (f1length > 150000)
+                    if (f1.Length > 150000)
                     {
                         System.IO.File.Delete(strPathName);
                         SW = new System.IO.StreamWriter(strPathName);
@@ -321,10 +320,9 @@ namespace ZenreTra
 
                 SW.Close();
             }
-            catch (Exception ex)
+            catch
             {
                 // A failure to write the log is ignored, so the application goes on.
-                string s1 = ex.GetType().ToString();
             }
         }
     }

@@ -91,7 +91,6 @@ namespace ZenreTra
             label1.Location = new System.Drawing.Point(133, 29);
             label1.Size = new System.Drawing.Size(130, 25);
             label1.TabIndex = 1;
-            label1.AutoSize = true;
             label1.Text = TELBELIXUtils.Get_Lang_String("RSSPanel_lbl_Title");
             this.Controls.Add(label1);
             label1.Visible = true;
@@ -160,8 +159,7 @@ namespace ZenreTra
 
         public int GetTextBoxBottom()
         {
-            int tmpBottom = textBox1.Location.Y + textBox1.Height + 5;
-            return tmpBottom;
+            return textBox1.Location.Y + textBox1.Height + 5;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -188,7 +186,6 @@ namespace ZenreTra
             LinearGradientBrush MyBrush = new LinearGradientBrush(new Point(0, 0),
                 new Point(max_width, 0), Color.FromArgb(120,Program.RssTitleColor), Color.FromArgb(120,Program.RssColor));
 
-            Pen p = new Pen(MyBrush);
             Pen p1 = new Pen(MyBrush, width);
 
             try
@@ -200,7 +197,6 @@ namespace ZenreTra
             {
                 if (p1 != null)
                     p1.Dispose();
-                p.Dispose();
                 MyBrush.Dispose();
             }
             base.OnPaint(e);
@@ -301,7 +297,7 @@ namespace ZenreTra
             titleFlag = true;
 
             textBox1.Visible = false;
-            label1.TextAlpha = 230;
+            label1.TextAlpha = textAlphaMax;
             label1.Visible = true;
 
             if (SplashImage != null)
@@ -384,7 +380,7 @@ namespace ZenreTra
                 {
                     // The aspect ratio is width over height. For example, 800x600 gives 1.333, so
                     // a 480 px wide box gets a height of 360.
-                    AspectRatio = (float)((float)MyImage.Width / (float)MyImage.Height);
+                    AspectRatio = (float)MyImage.Width / MyImage.Height;
                 }
 
                 // start resize calculations
@@ -408,7 +404,7 @@ namespace ZenreTra
                             pictureBox1.Height = MyImage.Height;
                         }
                         else
-                            if ((float)this.Width / (float)this.Height >= AspectRatio)
+                            if ((float)this.Width / this.Height >= AspectRatio)
                             {
                                 // height is larger
                                 pictureBox1.Height = this.Height;
@@ -450,7 +446,7 @@ namespace ZenreTra
             catch (Exception e)
             {
                 label1.Text = label1.Text + " can not be found.";
-                Program.WriteLog("image creation failed -- " + strFile + "." + e.GetType().ToString());
+                Program.WriteLog("image creation failed -- " + strFile + "." + e.GetType());
             }
 
             label1.Visible = false;

@@ -265,8 +265,7 @@ namespace ZenreTra
             imagesFolder = inputfile.Substring(0, inputfile.IndexOf("*") - 1);
             DirectoryInfo oneDir = new DirectoryInfo(imagesFolder);
             retfile = inputfile;
-            string tmpStr = "";
-            tmpStr = PickRandomFile(oneDir);
+            string tmpStr = PickRandomFile(oneDir);
             if (tmpStr != "")
             {
                 retfile = tmpStr;
