@@ -56,34 +56,34 @@ namespace ZenreTra
                 if (item1.Contains("src="))
                 {
                     //get the src path
-                    int i0 = item1.IndexOf("src=", 0);
-                    int i1 = 0;
-                    string s0 = "";
+                    int srcIndex = item1.IndexOf("src=", 0);
+                    int extIndex = 0;
+                    string srcPath = "";
                     bool swfFlag = false;
                     try
                     {
                         if (item1.Contains(".gif"))
                         {
-                            i1 = item1.IndexOf(".gif", 0);
+                            extIndex = item1.IndexOf(".gif", 0);
                         }
                         // A piece holding both extensions takes the .png position, since it is
-                        // checked last. With neither, i1 stays 0 and Substring throws, leading to
-                        // the .htm branch.
+                        // checked last. With neither, extIndex stays 0 and Substring throws,
+                        // leading to the .htm branch.
                         if (item1.Contains(".png"))
                         {
-                            i1 = item1.IndexOf(".png", 0);
+                            extIndex = item1.IndexOf(".png", 0);
                         }
-                        // For 'src="a.gif"', i0=0 and i1=6, giving Substring(5, 5) = "a.gif": +5
-                        // skips src= and the quote, and the length keeps the four-character
-                        // extension.
-                        s0 = item1.Substring(i0 + 5, i1 - i0 - 1);
+                        // For 'src="a.gif"', srcIndex=0 and extIndex=6, giving Substring(5, 5) =
+                        // "a.gif": +5 skips src= and the quote, and the length keeps the
+                        // four-character extension.
+                        srcPath = item1.Substring(srcIndex + 5, extIndex - srcIndex - 1);
                     }
                     catch
                     {
                         if (item1.Contains(".htm"))
                         {
-                            i1 = item1.IndexOf(".htm", 0);
-                            s0 = item1.Substring(i0 + 5, i1 - i0 - 1);
+                            extIndex = item1.IndexOf(".htm", 0);
+                            srcPath = item1.Substring(srcIndex + 5, extIndex - srcIndex - 1);
                             swfFlag = true;
                         }
                         else
@@ -97,9 +97,9 @@ namespace ZenreTra
                     {
                         if (!swfFlag)
                         {
-                            string s1 = Program.MyWebSite + s0;
+                            string imageUrl = Program.MyWebSite + srcPath;
                             
-                            byte[] bytes1 = TELBELIXUtils.GetBytesFromUrl(s1);
+                            byte[] bytes1 = TELBELIXUtils.GetBytesFromUrl(imageUrl);
                             
                             if(bytes1 == null)
                             {
@@ -142,7 +142,7 @@ namespace ZenreTra
                         else
                         {
                             // .htm entries are stored as full addresses and not downloaded here.
-                            lSWFList.Add(Program.MyWebSite + s0);
+                            lSWFList.Add(Program.MyWebSite + srcPath);
                         }
                     }
                     catch

@@ -68,9 +68,9 @@ namespace ZenreTra
             int iCount = Read_Int("RSS", "Count", 0);
             for (int i = 0; i < iCount; i++)
             {
-                string s1 = Program.ReadINI("RSS", "RSS" + i, "");
-                if (s1 != "")
-                    RSSList.Add(s1);
+                string strLink = Program.ReadINI("RSS", "RSS" + i, "");
+                if (strLink != "")
+                    RSSList.Add(strLink);
             }
         }
 
@@ -82,14 +82,14 @@ namespace ZenreTra
 
         private static Color Read_Color(string strKey, Color cCurrent)
         {
-            string s1 = Program.ReadINI("General", strKey, "");
-            return (s1 == "") ? cCurrent : ColorTranslator.FromHtml(s1);
+            string strValue = Program.ReadINI("General", strKey, "");
+            return (strValue == "") ? cCurrent : ColorTranslator.FromHtml(strValue);
         }
 
         private static Font Read_Font(string strKey, Font fCurrent)
         {
-            string s1 = Program.ReadINI("General", strKey, "");
-            return (s1 == "") ? fCurrent : (Font)new FontConverter().ConvertFromInvariantString(s1);
+            string strValue = Program.ReadINI("General", strKey, "");
+            return (strValue == "") ? fCurrent : (Font)new FontConverter().ConvertFromInvariantString(strValue);
         }
 
         public void Update_Language()
@@ -212,9 +212,9 @@ namespace ZenreTra
             int iNew = index + step;
             if (index < 0 || iNew < 0 || iNew >= RSSList.Count)
                 return;
-            string s1 = RSSList[index];
+            string strLink = RSSList[index];
             RSSList[index] = RSSList[iNew];
-            RSSList[iNew] = s1;
+            RSSList[iNew] = strLink;
             Save_List(iNew);
         }
 

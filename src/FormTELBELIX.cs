@@ -260,7 +260,7 @@ namespace ZenreTra
             this.Dispose();
         }
 
-        public delegate void UpdateUIDelegate(string s1, string s2, string s3);
+        public delegate void UpdateUIDelegate(string title, string contents, string source);
 
         // Layout for main ZenreTra form window
         public void Control_Layout()
@@ -417,8 +417,8 @@ namespace ZenreTra
             List<bool> RSSHasContent = new List<bool>();
             for (int n = 0; n < RSSList.Count; n++)
             {
-                string aa = RSSList[n];
-                if (aa.ToUpper().EndsWith(".JPG"))
+                string entry = RSSList[n];
+                if (entry.ToUpper().EndsWith(".JPG"))
                 {
                     RSSTitles.Add("Picture");
                     RSSContents.Add("None");
@@ -429,10 +429,10 @@ namespace ZenreTra
                 }
                 
                 this.rssPanel1.RunRss(RSSList[n]);
-                string ss = this.rssPanel1.GetRSSTitle();
-                if (ss != null && ss != "Error Message")
+                string title = this.rssPanel1.GetRSSTitle();
+                if (title != null && title != "Error Message")
                 {
-                    RSSTitles.Add(ss);
+                    RSSTitles.Add(title);
                     RSSContents.Add(this.rssPanel1.GetRSSContents());
                     RSSHasContent.Add(this.rssPanel1.GetRSSHasContents());
                     validCount++;
@@ -503,7 +503,7 @@ namespace ZenreTra
         /// intUpdate whatever happens, which lets the next hourly reload start and restarts the
         /// rotation count.
         /// </summary>
-        private void UpdateUI(string s1, string s2, string s3)
+        private void UpdateUI(string title, string contents, string source)
         {
           if (rssPanel1.splashState) {
             rssPanel1.Recover_From_Splash();  
@@ -512,18 +512,18 @@ namespace ZenreTra
             {
                 try
                 {
-                    if (s1 == "Picture")
+                    if (title == "Picture")
                     {
                         this.label1.Visible = false;
-                        this.rssPanel1.SetPicturePanel(s3);
+                        this.rssPanel1.SetPicturePanel(source);
                         // Only a source that begins with "HTTP:" or "HTTPS:" keeps the banner visible
                         // next to the picture.
-                        if (!s3.ToUpper().StartsWith("HTTP:") && !s3.ToUpper().StartsWith("HTTPS:"))
+                        if (!source.ToUpper().StartsWith("HTTP:") && !source.ToUpper().StartsWith("HTTPS:"))
                             AdvertisePanel.Visible = false;
                         else
                             AdvertisePanel.Visible = true;
                     }
-                    else if (s1 == "ZeroCount")
+                    else if (title == "ZeroCount")
                     {
                         // Saves the current display mode so the next successful feed can restore
                         // it after the forced clock-only mode. A second ZeroCount keeps the saved one.
@@ -532,7 +532,7 @@ namespace ZenreTra
                     }
                     else
                     {
-                        this.rssPanel1.SetRSSPanel(s1, s2);
+                        this.rssPanel1.SetRSSPanel(title, contents);
                         this.label1.Text = TELBELIXUtils.Get_Lang_String("Main_lbl_LastUp") +
                                            Environment.NewLine +
                                            string.Format("{0:MM/dd/yyyy \nHH:mm}", DateTime.Now);

@@ -33,7 +33,7 @@ namespace ZenreTra
         /// The install folder, which holds the template INI copied to the per-user folder on first
         /// run.
         /// </summary>
-        public static string aPath2 = System.Windows.Forms.Application.StartupPath;
+        public static string InstallFolder = System.Windows.Forms.Application.StartupPath;
 
         public static string UserAppDataFolder = 
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\ZenreTra";
@@ -161,11 +161,11 @@ namespace ZenreTra
             }
             catch (System.ComponentModel.Win32Exception ex)
             {
-                string s1 = "A problem has occurred in this application.\r\n"+
+                string strMessage = "A problem has occurred in this application.\r\n"+
                     ex.Message +
                     "\r\nIt may be related to some processes runnning on this machine." +
                     "For example, Logitec driver is known to cause this problem.";
-                Program.WriteLog(s1);
+                Program.WriteLog(strMessage);
                 Application.Exit();
             }
         }
@@ -188,12 +188,12 @@ namespace ZenreTra
                 {
                     System.IO.Directory.CreateDirectory(UserAppDataFolder);
                 }
-                string s21 = UserAppDataFolder + "\\ZenreTra.ini";
+                string iniFile = UserAppDataFolder + "\\ZenreTra.ini";
                 // An existing per-user INI is never overwritten, so the template is copied only
                 // once and user settings survive.
-                if (!System.IO.File.Exists(s21))
+                if (!System.IO.File.Exists(iniFile))
                 {
-                    System.IO.File.Copy(aPath2 + "\\ZenreTra.ini", s21);
+                    System.IO.File.Copy(InstallFolder + "\\ZenreTra.ini", iniFile);
                 }
                 if (!System.IO.Directory.Exists(UserTempAppDataFolder))
                 {
@@ -226,7 +226,7 @@ namespace ZenreTra
             int sizeBuffer = 1024;
             StringBuilder buffer = new StringBuilder(sizeBuffer);
             string ini_file1 = UserAppDataFolder + "\\" + "ZenreTra.ini";
-            string ini_file2 = aPath2 + "\\" + "ZenreTra.ini";
+            string ini_file2 = InstallFolder + "\\" + "ZenreTra.ini";
 
             try
             {
@@ -256,12 +256,12 @@ namespace ZenreTra
         public static bool WriteINI(string strSection, string strKey, string strValue)
         {
             bool returnVal = false;
-            string DataFolder = UserAppDataFolder + "\\" + "ZenreTra.ini";
+            string iniFile = UserAppDataFolder + "\\" + "ZenreTra.ini";
             try
             {
-                if (System.IO.File.Exists(DataFolder))
+                if (System.IO.File.Exists(iniFile))
                 {
-                    WritePrivateProfileString(strSection, strKey, strValue, DataFolder);
+                    WritePrivateProfileString(strSection, strKey, strValue, iniFile);
                     returnVal = true;
                 }
                 else

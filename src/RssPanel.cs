@@ -526,11 +526,11 @@ namespace ZenreTra
                 count = count + 1;
                 if (line.Length > 0)
                 {
-                    SizeF SizeF = g.MeasureString(line, textBox1.Font);
+                    SizeF lineSize = g.MeasureString(line, textBox1.Font);
                     // Each wrapped line takes extra displayed rows. For example, a line measuring
                     // 900 px in a 393 px box gives 900/393 = 2 extra rows, so 2 is subtracted from
                     // the displayed row index.
-                    inputLine = inputLine - (int)(SizeF.Width / textBox1.Size.Width);
+                    inputLine = inputLine - (int)(lineSize.Width / textBox1.Size.Width);
                     if (inputLine < 0)
                     {
                         inputLine = 0;

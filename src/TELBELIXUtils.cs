@@ -19,12 +19,12 @@ namespace ZenreTra
     static class TELBELIXUtils
     {
         private static ResourceManager m_ResourceManager = new ResourceManager("ZenreTra.Language_US-EN", Assembly.GetExecutingAssembly());
-        public static string Get_Lang_String(string str1)
+        public static string Get_Lang_String(string strName)
         {
             string sRet = "";
             try
             {
-                sRet = m_ResourceManager.GetString(str1);
+                sRet = m_ResourceManager.GetString(strName);
             }
             catch
             { }
@@ -288,14 +288,14 @@ namespace ZenreTra
 
         public static string PickRandomFile(DirectoryInfo oneDir)
         {
-            FileInfo[] evenJPGs = oneDir.GetFiles("*.jpg"); 
+            FileInfo[] jpgFiles = oneDir.GetFiles("*.jpg"); 
 
             string retfile = "";
-            if (evenJPGs.Length > 0)
+            if (jpgFiles.Length > 0)
             {
                 Random randomFileIndex = new Random();
-                int iCount = randomFileIndex.Next(0, evenJPGs.Length);
-                retfile = evenJPGs[iCount].FullName;
+                int iIndex = randomFileIndex.Next(0, jpgFiles.Length);
+                retfile = jpgFiles[iIndex].FullName;
             }
 
             return retfile;
@@ -303,14 +303,14 @@ namespace ZenreTra
 
         public static string PickRandomDirectory(DirectoryInfo oneDir)
         {
-            DirectoryInfo[] evenJPGs = oneDir.GetDirectories(); 
+            DirectoryInfo[] subDirs = oneDir.GetDirectories(); 
 
             string retfile = "";
-            if (evenJPGs.Length > 0)
+            if (subDirs.Length > 0)
             {
                 Random randomFileIndex = new Random();
-                int iCount = randomFileIndex.Next(0, evenJPGs.Length);
-                retfile = evenJPGs[iCount].FullName;
+                int iIndex = randomFileIndex.Next(0, subDirs.Length);
+                retfile = subDirs[iIndex].FullName;
             }
 
             return retfile;
